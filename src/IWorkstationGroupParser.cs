@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace DescriptorsCoreFramework
+{
+    public interface IWorkstationGroupParser
+    {
+        List<string> GetPoints();
+        bool IsEnhanced();
+        void Refresh();
+    }
+}

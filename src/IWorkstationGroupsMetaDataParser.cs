@@ -1,0 +1,8 @@
+namespace DescriptorsCoreFramework
+{
+    public interface IWorkstationGroupsMetaDataParser
+    {
+        object ParsedGroupsData { get; }
+        void Refresh();
+    }
+}
