@@ -100,8 +100,7 @@ namespace DescriptorsCoreFramework
                 workstationGroup = jsonFileParser.ParseJsonFromFile<WorkstationGroup>(workstationFileUrl);
                 if (workstationGroup != null)
                 {
-                    FileInfo fileInfo = new FileInfo(workstationFileUrl);
-                    fileName = fileInfo.Name;
+                    fileName = new FileInfo(workstationFileUrl).Name;
                     isValidJson = true;
                 }
             }
