@@ -1,5 +1,4 @@
 using CrossCuttingServicesLegacy;
-using Newtonsoft.Json;
 using System;
 
 namespace DescriptorsCoreFramework
